@@ -52,11 +52,11 @@ public class NOTIFICATION_MANAGER : MonoBehaviour
 
 	public void zrus_notifikacie()
 	{
-		// Shares the 30 s timer with Update: a call within 30 s of the last reschedule does
-		// nothing, and a call that runs also delays the next reschedule by 30 s.
-		if (sleepUntil < Time.time)
+		// Cancels every pending notification on its own 30 s timer: a second call within 30 s
+		// does nothing.
+		if (sleepUntil2 < Time.time)
 		{
-			sleepUntil = Time.time + 30;
+			sleepUntil2 = Time.time + 30;
 			Assets.SimpleAndroidNotifications.NotificationManager.CancelAll ();
 		}	
 	}

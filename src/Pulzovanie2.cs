@@ -16,7 +16,7 @@ public class Pulzovanie2 : MonoBehaviour
 
 	void FixedUpdate () 
 	{
-		// Each 51-tick cycle grows and turns one degree per tick for 13 ticks, then undoes both
+		// Each 50-tick cycle grows and turns one degree per tick for 13 ticks, then undoes both
 		// over 13. The direction flips with 50% chance per cycle.
 		i += 2;
 		if (i >= 50 && i <= 75) {
@@ -26,7 +26,7 @@ public class Pulzovanie2 : MonoBehaviour
 			transform.localScale -= Vector3.one * 0.002f;
 			transform.eulerAngles -= rot * smer;
 		}
-		if (i > 100) {
+		if (i >= 100) {
 			i = 0;
 			if (UnityEngine.Random.Range (0, 100) < 50) {
 				smer = smer * (-1);	

@@ -1,0 +1,6 @@
+
+
+public class Shop_HideShow
+{
+	public static bool open = false;
+}

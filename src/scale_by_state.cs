@@ -1,0 +1,1 @@
+public class scale_by_state : Pulzovanie3 { }
