@@ -39,9 +39,7 @@ public static class Scena
 		game.AddComponent<ALL> ();
 		game.AddComponent<WARP_MANAGER> ().current_warp = "nebula";
 		game.AddComponent<NOTIFICATION_MANAGER> ();
-		GameObject kamera = Vytvor ("Main Camera", null, 0, 0, -1000);
-		kamera.tag = "MainCamera";
-		kamera.AddComponent<Camera> ();
+		Vytvor ("Main Camera", null, 0, 0, -1000).AddComponent<Camera> ();
 
 		// The star map: a background to tap and drag, the map with a route, and what it moves.
 		GameObject bg = Vytvor ("NEBULA_BG");
