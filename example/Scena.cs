@@ -70,8 +70,9 @@ public static class Scena
 
 		// The shop list and its edge glows.
 		foreach (string name in new string[] { "shop_zarazka_dolna", "shop_zarazka_horna" }) {
-			Vytvor (name).AddComponent<SpriteRenderer> ().color = ALL.COLOR_WHITE_EMPTY;
-			GameObject.Find (name).AddComponent<fade_in_out_by_state> ();
+			GameObject ziara = Vytvor (name);
+			ziara.AddComponent<SpriteRenderer> ().color = ALL.COLOR_WHITE_EMPTY;
+			ziara.AddComponent<fade_in_out_by_state> ();
 		}
 		Vytvor ("shop_items", null, 0, -8.22f).AddComponent<Posuvnik> ();
 
