@@ -28,7 +28,7 @@ public class Pulzovanie3 : MonoBehaviour
 		speed_used = speed;
 		default_scale = transform.localScale;
 		if (auto_increase == true && auto_increase_random_start == true) {
-			auto_increase_timer = UnityEngine.Random.Range(0, auto_increase_timer_max);
+			auto_increase_timer = UnityEngine.Random.Range(1, auto_increase_timer_max + 1);
 		} else {
 		}
 	}
