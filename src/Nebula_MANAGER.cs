@@ -19,7 +19,7 @@ public class Nebula_MANAGER :  MonoBehaviour {
 			{
 				ALL.pom_ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 				Physics.Raycast(ALL.pom_ray, out ALL.pom_hit);
-				if (ALL.pom_hit.collider != null && ALL.pom_hit.collider.gameObject == GameObject.Find("NEBULA_BG").gameObject)
+				if (ALL.pom_hit.collider != null && ALL.pom_hit.collider.gameObject == GameObject.Find("NEBULA_BG"))
 				{
 					GameObject.Find ("nebula_info").transform.position = Vector3.one * 1000;
 					GameObject.Find ("nebula_info_clear_way").transform.position = Vector3.one * 1000;
@@ -46,8 +46,8 @@ public class Nebula_MANAGER :  MonoBehaviour {
 		{
 			ALL.pom_ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			Physics.Raycast(ALL.pom_ray, out ALL.pom_hit);
-			if (ALL.pom_hit.collider != null && ALL.pom_hit.collider.gameObject == GameObject.Find("NEBULA_BG").gameObject) {
-				click_at (ALL.pom_hit.point.x * 1, ALL.pom_hit.point.y * 1);
+			if (ALL.pom_hit.collider != null && ALL.pom_hit.collider.gameObject == GameObject.Find("NEBULA_BG")) {
+				click_at (ALL.pom_hit.point.x, ALL.pom_hit.point.y);
 			}
 		}
 		if (SystemZaznamenaniaKliknutia2.klik_up) {
