@@ -29,7 +29,6 @@ public class Pulzovanie3 : MonoBehaviour
 		default_scale = transform.localScale;
 		if (auto_increase == true && auto_increase_random_start == true) {
 			auto_increase_timer = UnityEngine.Random.Range(1, auto_increase_timer_max + 1);
-		} else {
 		}
 	}
 
@@ -57,7 +56,7 @@ public class Pulzovanie3 : MonoBehaviour
 				}
 			}
 		}
-		speed_used = (speed_used*5+speed) / (6);
+		speed_used = (speed_used*5+speed) / 6;
 		transform.localScale = (transform.localScale * speed_used + list_of_scales [state] * default_scale) / (speed_used + 1);
 	}
 }
