@@ -17,7 +17,7 @@ public class Pulzovanie_hand_help : MonoBehaviour
 
 	/// <summary>
 	/// Runs per frame, so pace depends on frame rate. It shrinks and tilts for 26 frames and
-	/// returns over 25.
+	/// returns over 26.
 	/// </summary>
 	void Update () 
 	{
